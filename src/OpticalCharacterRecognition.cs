@@ -24,7 +24,7 @@ namespace BioNexusSentinel
             public static Bitmap ProcessImageWithOCR(string imagePath, string desiredPhrase)
             {
                 // Set up Tesseract OCR
-                using (var engine = new TesseractEngine(Path.Combine(Path.GetDirectoryName(System.Diagnostics.Process.GetCurrentProcess().MainModule.FileName), @"tessData"), "eng", EngineMode.Default))
+                using (var engine = new TesseractEngine(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "tessData"), "eng", EngineMode.Default))
                 {
                     // Load the image from the file path
                     using (var stream = new MemoryStream(File.ReadAllBytes(imagePath)))

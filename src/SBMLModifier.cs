@@ -47,7 +47,7 @@ namespace BioNexusSentinel
                     else
                     {
                         // Append the "constant" attribute to the species element
-                        speciesElement = speciesElement.Insert(speciesElement.Length - 1, " constant=\"true\"");
+                        speciesElement = speciesElement.Insert(speciesElement.Length - (speciesElement.EndsWith("/>") ? 2 : 1), " constant=\"true\"");
                     }
                      
                     // Update the species element in the SBML content
@@ -99,7 +99,9 @@ namespace BioNexusSentinel
             }
 
             // Update the species element with the modified initial amount attribute
-            string modifiedSpeciesElement = Regex.Replace(speciesElement, @"initialAmount=""(.*?)""", $@"initialAmount=""{initialAmount}""");
+            string modifiedSpeciesElement = speciesElement.Contains("initialAmount")
+                ? Regex.Replace(speciesElement, @"initialAmount=""(.*?)""", $@"initialAmount=""{initialAmount}""")
+                : speciesElement.Insert(speciesElement.Length - (speciesElement.EndsWith("/>") ? 2 : 1), $" initialAmount=\"{initialAmount}\"");
 
             // Replace the original species element with the modified species element in the SBML content
             sbmlContent = sbmlContent.Replace(speciesElement, modifiedSpeciesElement);
@@ -152,7 +154,7 @@ namespace BioNexusSentinel
                 else
                 {
                     // Append the new initialAmount attribute to the species element
-                    speciesElement = speciesElement.Insert(speciesElement.Length - 1, $" initialAmount=\"{initialAmount}\"");
+                    speciesElement = speciesElement.Insert(speciesElement.Length - (speciesElement.EndsWith("/>") ? 2 : 1), $" initialAmount=\"{initialAmount}\"");
                 }
 
                 // Update the species element in the SBML content

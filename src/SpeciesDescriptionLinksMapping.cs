@@ -25,7 +25,7 @@ namespace BioNexusSentinel
         public void MapSpeciesToLinks(string sbmlFilePath)
         {
             string sbmlContent = File.ReadAllText(sbmlFilePath);
-            string speciesPattern = @"<species[^>]*>([\s\S]*?)</species>"; // Regular expression pattern to match the full <species> element
+            string speciesPattern = @"<species\b[^>]*?(/>|>([\s\S]*?)</species>)"; // Regular expression pattern to match the full <species> element
             string linkPattern = @"<rdf:li[^>]*rdf:resource=""(.*?)""[^>]*>"; // Regular expression pattern to match the rdf:li element within a species
 
             MatchCollection speciesMatches = Regex.Matches(sbmlContent, speciesPattern);

@@ -145,7 +145,7 @@ public class NetworkBuilder
     {
         var reaction = new Reaction();
 
-        var idPattern = "id=\"([^\"]+)\"";
+        var idPattern = "\\bid=\"([^\"]+)\"";
         var namePattern = "name=\"([^\"]+)\"";
 
         var idMatch = Regex.Match(reactionString, idPattern);

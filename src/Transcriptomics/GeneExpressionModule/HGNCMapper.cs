@@ -10,7 +10,7 @@ public class GeneSymbolMapping
 
 public static class HGNCMapper
 {
-    private static readonly string HGNCDataFile = Path.Combine(Path.GetDirectoryName(System.Diagnostics.Process.GetCurrentProcess().MainModule.FileName), @"..\Assets\GeneExpressionProfiler\hgnc_complete_set_2023-04-01.tsv");
+    private static readonly string HGNCDataFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "Assets", "GeneExpressionProfiler", "hgnc_complete_set_2023-04-01.tsv");
 
     public static List<string> GetGeneSymbols(List<string> ensemblIDs)
     {
