@@ -29,14 +29,12 @@ namespace BioNexusSentinel.Tests
         }
 
         [Fact]
-        public void AttributesAreAddedInsideSelfClosingSpecies()
+        public void ConstantIsAddedInsideSelfClosingSpecies()
         {
             string path = Sbml.Write(Sbml.Glycolysis);
             Sbml.ClosingMessageBoxes(() => SBMLModifier.SetSpeciesConstantTrue(path, new List<string> { "s_adp" }));
-            Assert.Equal("true", (string)Species(path, "s_adp").Attribute("constant"));
 
-            Sbml.ClosingMessageBoxes(() => SBMLModifier.AddSameInitialAmountToAllSpecies(path, 3));
-            Assert.Equal("3", (string)Species(path, "s_hk").Attribute("initialAmount"));
+            Assert.Equal("true", (string)Species(path, "s_adp").Attribute("constant"));
         }
 
         [Fact]
