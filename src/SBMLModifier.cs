@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Text.RegularExpressions;
 
@@ -89,7 +90,7 @@ namespace BioNexusSentinel
             {
                 // Extract the existing initial amount value
                 Match initialAmountMatch = Regex.Match(speciesElement, @"initialAmount=""(.*?)""");
-                if (initialAmountMatch.Success && double.TryParse(initialAmountMatch.Groups[1].Value, out double existingInitialAmount) &&
+                if (initialAmountMatch.Success && double.TryParse(initialAmountMatch.Groups[1].Value, NumberStyles.Float, CultureInfo.InvariantCulture, out double existingInitialAmount) &&
                     existingInitialAmount == initialAmount)
                 {
                     // Skip modification if the existing initial amount is the same as the specified amount
@@ -100,8 +101,8 @@ namespace BioNexusSentinel
 
             // Update the species element with the modified initial amount attribute
             string modifiedSpeciesElement = speciesElement.Contains("initialAmount")
-                ? Regex.Replace(speciesElement, @"initialAmount=""(.*?)""", $@"initialAmount=""{initialAmount}""")
-                : speciesElement.Insert(speciesElement.Length - (speciesElement.EndsWith("/>") ? 2 : 1), $" initialAmount=\"{initialAmount}\"");
+                ? Regex.Replace(speciesElement, @"initialAmount=""(.*?)""", $@"initialAmount=""{initialAmount.ToString(CultureInfo.InvariantCulture)}""")
+                : speciesElement.Insert(speciesElement.Length - (speciesElement.EndsWith("/>") ? 2 : 1), $" initialAmount=\"{initialAmount.ToString(CultureInfo.InvariantCulture)}\"");
 
             // Replace the original species element with the modified species element in the SBML content
             sbmlContent = sbmlContent.Replace(speciesElement, modifiedSpeciesElement);
@@ -141,7 +142,7 @@ namespace BioNexusSentinel
                 {
                     // Check if the existing initialAmount matches the specified initialAmount
                     Match initialAmountMatch = Regex.Match(speciesElement, @"initialAmount=""(.*?)""");
-                    if (initialAmountMatch.Success && double.TryParse(initialAmountMatch.Groups[1].Value, out double existingInitialAmount) &&
+                    if (initialAmountMatch.Success && double.TryParse(initialAmountMatch.Groups[1].Value, NumberStyles.Float, CultureInfo.InvariantCulture, out double existingInitialAmount) &&
                         existingInitialAmount == initialAmount)
                     {
                         // Skip modification if the existing initialAmount is the same as the specified initialAmount
@@ -149,12 +150,12 @@ namespace BioNexusSentinel
                     }
 
                     // Replace the existing initialAmount value with the new initialAmount value
-                    speciesElement = Regex.Replace(speciesElement, @"initialAmount=""(.*?)""", $@"initialAmount=""{initialAmount}""");
+                    speciesElement = Regex.Replace(speciesElement, @"initialAmount=""(.*?)""", $@"initialAmount=""{initialAmount.ToString(CultureInfo.InvariantCulture)}""");
                 }
                 else
                 {
                     // Append the new initialAmount attribute to the species element
-                    speciesElement = speciesElement.Insert(speciesElement.Length - (speciesElement.EndsWith("/>") ? 2 : 1), $" initialAmount=\"{initialAmount}\"");
+                    speciesElement = speciesElement.Insert(speciesElement.Length - (speciesElement.EndsWith("/>") ? 2 : 1), $" initialAmount=\"{initialAmount.ToString(CultureInfo.InvariantCulture)}\"");
                 }
 
                 // Update the species element in the SBML content
@@ -208,7 +209,7 @@ namespace BioNexusSentinel
                             </apply>
                         </math>
                         <listOfParameters>
-                            <parameter id=""k"" value=""{kValue}"" />
+                            <parameter id=""k"" value=""{kValue.ToString(CultureInfo.InvariantCulture)}"" />
                         </listOfParameters>
                     </kineticLaw>";
 
@@ -267,7 +268,6 @@ namespace BioNexusSentinel
                             <times/>
                             <ci>kcat</ci>
                             {string.Join("", reactants.Select(s => "<ci>" + s + "</ci>"))}
-                            {string.Join("", products.Select(s => "<ci>" + s + "</ci>"))}
                         </apply>
                         <apply>
                             <plus/>
@@ -277,8 +277,8 @@ namespace BioNexusSentinel
                     </apply>
                 </math>
                 <listOfParameters>
-                    <parameter id=""kcat"" value=""{kcatValue}"" />
-                    <parameter id=""Km"" value=""{kmValue}"" />
+                    <parameter id=""kcat"" value=""{kcatValue.ToString(CultureInfo.InvariantCulture)}"" />
+                    <parameter id=""Km"" value=""{kmValue.ToString(CultureInfo.InvariantCulture)}"" />
                 </listOfParameters>
             </kineticLaw>";
 

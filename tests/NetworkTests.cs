@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using Xunit;
 
 namespace BioNexusSentinel.Tests
@@ -31,6 +32,19 @@ namespace BioNexusSentinel.Tests
             Assert.Equal(new[] { "hexokinase reaction" }, network.GetAllReactionNames());
             Assert.Equal(new[] { "ADP", "ATP", "glucose 6-phosphate", "glucose", "hexokinase" }, network.GetAllSpecies().ConvertAll(lookup.GetNameById));
             Assert.Equal(new[] { "glucose", "ATP", "hexokinase" }, network.GetCombinedSpeciesModifiersWithoutProducts().ConvertAll(lookup.GetNameById));
+        }
+
+        [Fact]
+        public void UnnamedSpeciesAndReactionAreShownByTheirIds()
+        {
+            string path = Sbml.Write(Sbml.Glycolysis.Replace(@" name=""ATP""", "").Replace(@" name=""hexokinase reaction"">",
+                @"><kineticLaw><listOfLocalParameters><localParameter id=""k"" name=""rate constant""/></listOfLocalParameters></kineticLaw>"));
+            var lookup = Lookup(path);
+
+            Assert.Equal(new[] { "r_hk" }, NetworkBuilder.BuildNetwork(path).GetAllReactionNames());
+            Assert.Equal(new[] { "glucose", "s_atp", "glucose 6-phosphate", "ADP", "hexokinase" },
+                new[] { "s_glc", "s_atp", "s_g6p", "s_adp", "s_hk" }.Select(lookup.GetNameById));
+            Assert.Equal("s_atp", lookup.GetIdByName("s_atp"));
         }
 
         [Fact]

@@ -41,9 +41,11 @@ namespace BioNexusSentinel.Tests
         public void SpeciesSpecificInitialAmountReplacesTheAmount()
         {
             string path = Sbml.Write(Sbml.Glycolysis);
-            Sbml.ClosingMessageBoxes(() => SBMLModifier.AddSpeciesSpecificInitialAmount(path, "s_atp", 5));
+            Sbml.ClosingMessageBoxesInCommaCulture(() => SBMLModifier.AddSpeciesSpecificInitialAmount(path, "s_atp", 2.5));
+            Assert.Equal("2.5", (string)Species(path, "s_atp").Attribute("initialAmount"));
 
-            Assert.Equal("5", (string)Species(path, "s_atp").Attribute("initialAmount"));
+            Sbml.ClosingMessageBoxesInCommaCulture(() => SBMLModifier.AddSpeciesSpecificInitialAmount(path, "s_atp", 25));
+            Assert.Equal("25", (string)Species(path, "s_atp").Attribute("initialAmount"));
         }
 
         [Fact]
@@ -69,9 +71,9 @@ namespace BioNexusSentinel.Tests
         public void SameInitialAmountGoesOnEverySpecies()
         {
             string path = Sbml.Write(Sbml.Glycolysis);
-            Sbml.ClosingMessageBoxes(() => SBMLModifier.AddSameInitialAmountToAllSpecies(path, 7));
+            Sbml.ClosingMessageBoxesInCommaCulture(() => SBMLModifier.AddSameInitialAmountToAllSpecies(path, 7.5));
 
-            Assert.All(XDocument.Load(path).Descendants(sbml + "species"), s => Assert.Equal("7", (string)s.Attribute("initialAmount")));
+            Assert.All(XDocument.Load(path).Descendants(sbml + "species"), s => Assert.Equal("7.5", (string)s.Attribute("initialAmount")));
         }
 
         [Fact]
@@ -80,7 +82,7 @@ namespace BioNexusSentinel.Tests
             string withLaw = Sbml.Glycolysis.Replace("</listOfReactions>",
                 @"<reaction id=""r_x""><listOfReactants><speciesReference species=""s_adp""/></listOfReactants><kineticLaw><math/></kineticLaw></reaction></listOfReactions>");
             string path = Sbml.Write(withLaw);
-            Sbml.ClosingMessageBoxes(() => SBMLModifier.PopulateKineticRateLawToReactions(path, 0.5));
+            Sbml.ClosingMessageBoxesInCommaCulture(() => SBMLModifier.PopulateKineticRateLawToReactions(path, 0.5));
 
             var reactions = XDocument.Load(path).Descendants(sbml + "reaction").ToList();
             var law = reactions[0].Element(sbml + "kineticLaw");
@@ -95,9 +97,12 @@ namespace BioNexusSentinel.Tests
         public void MichaelisMentenLawHasKcatAndKm()
         {
             string path = Sbml.Write(Sbml.Glycolysis);
-            Sbml.ClosingMessageBoxes(() => SBMLModifier.PopulateMichaelisMentenKineticRateLaw(path, 2, 0.25));
+            Sbml.ClosingMessageBoxesInCommaCulture(() => SBMLModifier.PopulateMichaelisMentenKineticRateLaw(path, 2, 0.25));
 
-            var parameters = XDocument.Load(path).Descendants(sbml + "kineticLaw").Single().Descendants(sbml + "parameter");
+            var law = XDocument.Load(path).Descendants(sbml + "kineticLaw").Single();
+            var mathml = (XNamespace)"http://www.w3.org/1998/Math/MathML";
+            Assert.Equal(new[] { "kcat", "s_glc", "s_atp", "Km", "s_glc", "s_atp" }, law.Descendants(mathml + "ci").Select(ci => ci.Value));
+            var parameters = law.Descendants(sbml + "parameter");
             Assert.Equal(new[] { "kcat=2", "Km=0.25" }, parameters.Select(p => p.Attribute("id").Value + "=" + p.Attribute("value").Value));
         }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -54,6 +55,23 @@ namespace BioNexusSentinel.Tests
             string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
             File.WriteAllText(path, content);
             return path;
+        }
+
+        /// <summary>
+        /// Runs the action like ClosingMessageBoxes, in a culture that writes decimals with a comma.
+        /// </summary>
+        public static void ClosingMessageBoxesInCommaCulture(Action action)
+        {
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                ClosingMessageBoxes(action);
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
         }
 
         /// <summary>

@@ -146,7 +146,7 @@ public class NetworkBuilder
         var reaction = new Reaction();
 
         var idPattern = "\\bid=\"([^\"]+)\"";
-        var namePattern = "name=\"([^\"]+)\"";
+        var namePattern = "^[^>]*name=\"([^\"]+)\"";
 
         var idMatch = Regex.Match(reactionString, idPattern);
         var nameMatch = Regex.Match(reactionString, namePattern);

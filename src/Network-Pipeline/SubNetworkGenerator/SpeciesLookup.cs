@@ -38,7 +38,8 @@ public class SpeciesLookup
         for (int i = 0; i < idMatches.Count; i++)
         {
             var id = idMatches[i].Groups[1].Value;
-            var name = nameMatches[i].Groups[1].Value;
+            var nameMatch = Regex.Match(idMatches[i].Value, @"\bname=""(.*?)""");
+            var name = nameMatch.Success ? nameMatch.Groups[1].Value : id;
 
             if (!idToNameLookup.ContainsKey(id))
             {
