@@ -9,6 +9,7 @@ namespace BioNexusSentinel.Tests
     public class SBMLModifierTests
     {
         private static XNamespace sbml = "http://www.sbml.org/sbml/level3/version1/core";
+        private static XNamespace mathml = "http://www.w3.org/1998/Math/MathML";
 
         /// <summary>
         /// Reads the edited file as XML, which fails where an edit broke it.
@@ -86,7 +87,6 @@ namespace BioNexusSentinel.Tests
 
             var reactions = XDocument.Load(path).Descendants(sbml + "reaction").ToList();
             var law = reactions[0].Element(sbml + "kineticLaw");
-            var mathml = (XNamespace)"http://www.w3.org/1998/Math/MathML";
             Assert.Equal(new[] { "k", "s_glc", "s_atp" }, law.Descendants(mathml + "ci").Select(ci => ci.Value));
             Assert.Equal("0.5", (string)law.Descendants(sbml + "parameter").Single(p => (string)p.Attribute("id") == "k").Attribute("value"));
             Assert.Single(reactions[1].Elements(sbml + "kineticLaw"));
@@ -100,7 +100,6 @@ namespace BioNexusSentinel.Tests
             Sbml.ClosingMessageBoxesInCommaCulture(() => SBMLModifier.PopulateMichaelisMentenKineticRateLaw(path, 2, 0.25));
 
             var law = XDocument.Load(path).Descendants(sbml + "kineticLaw").Single();
-            var mathml = (XNamespace)"http://www.w3.org/1998/Math/MathML";
             Assert.Equal(new[] { "kcat", "s_glc", "s_atp", "Km", "s_glc", "s_atp" }, law.Descendants(mathml + "ci").Select(ci => ci.Value));
             var parameters = law.Descendants(sbml + "parameter");
             Assert.Equal(new[] { "kcat=2", "Km=0.25" }, parameters.Select(p => p.Attribute("id").Value + "=" + p.Attribute("value").Value));
