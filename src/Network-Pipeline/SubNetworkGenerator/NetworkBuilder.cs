@@ -156,7 +156,7 @@ public class NetworkBuilder
         {
             reaction.Id = idMatch.Groups[1].Value;
         }
-        reaction.IdName = (nameMatch.Groups[1].Value);
+        reaction.IdName = nameMatch.Groups[1].Value;
 
         if(reaction.IdName == "")
         {
@@ -255,10 +255,10 @@ public class NetworkBuilder
             foreach (var reaction in reactionNetwork.Reactions)
             {
 
-                var REACTION_var = (byNameNotID) ? reaction.IdName : reaction.Id.ToString();
+                var reactionLabel = byNameNotID ? reaction.IdName : reaction.Id;
 
 
-                sb.AppendLine($"  \"{REACTION_var}\" [style=filled, fillcolor=orange];");
+                sb.AppendLine($"  \"{reactionLabel}\" [style=filled, fillcolor=orange];");
 
             }
 
@@ -285,8 +285,8 @@ public class NetworkBuilder
                         }
                         else
                         {
-                            string separated = Regex.Replace(speciesLookup.GetNameById(r), @"\s", "");
-                            sb.AppendLine($"  \"{separated}\" -> \"{Regex.Replace(reaction.IdName, @"\s", "")}\" [label=\"reactant\"];");
+                            string spacelessName = Regex.Replace(speciesLookup.GetNameById(r), @"\s", "");
+                            sb.AppendLine($"  \"{spacelessName}\" -> \"{Regex.Replace(reaction.IdName, @"\s", "")}\" [label=\"reactant\"];");
                         }
 
                     }
@@ -304,8 +304,8 @@ public class NetworkBuilder
                         }
                         else
                         {
-                            string separated = Regex.Replace(speciesLookup.GetNameById(m), @"\s", "");
-                            sb.AppendLine($"  \"{separated}\" -> \"{Regex.Replace(reaction.IdName, @"\s", "")}\" [label=\"modifier\"];");
+                            string spacelessName = Regex.Replace(speciesLookup.GetNameById(m), @"\s", "");
+                            sb.AppendLine($"  \"{spacelessName}\" -> \"{Regex.Replace(reaction.IdName, @"\s", "")}\" [label=\"modifier\"];");
                         }
                     }
                 }
@@ -322,8 +322,8 @@ public class NetworkBuilder
                         }
                         else
                         {
-                            string separated = Regex.Replace(speciesLookup.GetNameById(p), @"\s", "");
-                            sb.AppendLine($"  \"{Regex.Replace(reaction.IdName, @"\s", "")}\" -> \"{separated}\" [label=\"product\"];");
+                            string spacelessName = Regex.Replace(speciesLookup.GetNameById(p), @"\s", "");
+                            sb.AppendLine($"  \"{Regex.Replace(reaction.IdName, @"\s", "")}\" -> \"{spacelessName}\" [label=\"product\"];");
                         }
                     }
                 }
@@ -331,10 +331,10 @@ public class NetworkBuilder
             foreach (var reaction in reactionNetwork.Reactions)
             {
 
-                var REACTION_var = (byNameNotID) ? reaction.IdName : reaction.Id.ToString();
+                var reactionLabel = byNameNotID ? reaction.IdName : reaction.Id;
 
 
-                sb.AppendLine($"  \"{REACTION_var.Replace(" ","")}\" [style=filled, fillcolor=orange];");
+                sb.AppendLine($"  \"{reactionLabel.Replace(" ","")}\" [style=filled, fillcolor=orange];");
 
             }
             sb.AppendLine("}");
