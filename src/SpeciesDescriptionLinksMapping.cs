@@ -55,11 +55,11 @@ namespace BioNexusSentinel
         /// <returns>The extracted species ID.</returns>
         private string ExtractSpeciesId(string speciesContent)
         {
-            string metaidPattern = @"(?<!meta)id=""(.*?)"""; // Regular expression to match the attribute that is not "metaid" but contains "id" in it
-            Match metaidMatch = Regex.Match(speciesContent, metaidPattern);
-            if (metaidMatch.Success)
+            string idPattern = @"(?<!meta)id=""(.*?)"""; // Regular expression to match the attribute that is not "metaid" but contains "id" in it
+            Match idMatch = Regex.Match(speciesContent, idPattern);
+            if (idMatch.Success)
             {
-                return metaidMatch.Groups[1].Value;
+                return idMatch.Groups[1].Value;
             }
             return string.Empty;
         }
