@@ -195,9 +195,8 @@ namespace BioNexusSentinel
                 // Check if the kineticLaw element already exists
                 if (!reactionElement.Contains("<kineticLaw>"))
                 {
-                    // Extract reactant and product species names from the existing model
-                    List<string> reactants = ExtractSpeciesNames(reactionElement, "listOfReactants");
-                    List<string> products = ExtractSpeciesNames(reactionElement, "listOfProducts");
+                    // Extract reactant species ids from the existing model
+                    List<string> reactants = ExtractSpeciesIds(reactionElement, "listOfReactants");
 
                     // Generate the kineticLaw element
                     string kineticLawElement = $@"<kineticLaw>
@@ -255,9 +254,8 @@ namespace BioNexusSentinel
                 // Check if the kineticLaw element already exists
                 if (!reactionElement.Contains("<kineticLaw>"))
                 {
-                    // Extract reactant and product species names from the existing model
-                    List<string> reactants = ExtractSpeciesNames(reactionElement, "listOfReactants");
-                    List<string> products = ExtractSpeciesNames(reactionElement, "listOfProducts");
+                    // Extract reactant species ids from the existing model
+                    List<string> reactants = ExtractSpeciesIds(reactionElement, "listOfReactants");
 
                     // Generate the kineticLaw element with Michaelis-Menten kinetics
                     string kineticLawElement = $@"<kineticLaw>
@@ -301,9 +299,9 @@ namespace BioNexusSentinel
             return new string(' ', level);
         }
 
-        private static List<string> ExtractSpeciesNames(string reactionElement, string elementName)
+        private static List<string> ExtractSpeciesIds(string reactionElement, string elementName)
         {
-            List<string> speciesNames = new List<string>();
+            List<string> speciesIds = new List<string>();
 
             string elementPattern = $@"<{elementName}>[\s\S]*?</{elementName}>";
             Match elementMatch = Regex.Match(reactionElement, elementPattern);
@@ -318,12 +316,12 @@ namespace BioNexusSentinel
                 MatchCollection speciesMatches = Regex.Matches(elementContent, speciesPattern);
                 foreach (Match speciesMatch in speciesMatches)
                 {
-                    string speciesName = speciesMatch.Groups[1].Value;
-                    speciesNames.Add(speciesName);
+                    string speciesId = speciesMatch.Groups[1].Value;
+                    speciesIds.Add(speciesId);
                 }
             }
 
-            return speciesNames;
+            return speciesIds;
         }
 
 
