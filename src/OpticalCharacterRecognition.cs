@@ -46,51 +46,46 @@ namespace BioNexusSentinel
                                     if (wordBoundingBoxes.Count > 0)
                                     {
                                         // Sanitize the recognized text by removing line breaks and extra leading and trailing whitespace.
-                                        string recognizedTextInLine = recognizedText.Replace("\n", " ");
-                                        recognizedTextInLine = Regex.Replace(recognizedText, @"\s+", " ").Trim();
+                                        string recognizedTextInLine = Regex.Replace(recognizedText, @"\s+", " ").Trim();
 
                                         // Split the recognized text into words
                                         List<string> words = new List<string>(recognizedTextInLine.Split(' '));
-                                        recognizedTextInLine = recognizedTextInLine.TrimEnd();
 
                                         // Draw bounding boxes around the matching words in the image
-                                        using (var resultImage = new Bitmap(image))
+                                        Bitmap resultImage = new Bitmap(image);
+                                        using (Graphics g = Graphics.FromImage(resultImage))
                                         {
-                                            Bitmap resultImageFinal = new Bitmap(resultImage);
-                                            using (Graphics g = Graphics.FromImage(resultImageFinal))
-                                            {
-                                                Pen pen = new Pen(Color.Red, 4);
-                                                pen.DashStyle = DashStyle.Solid;
+                                            Pen pen = new Pen(Color.Red, 4);
+                                            pen.DashStyle = DashStyle.Solid;
 
-                                                for (int i = 0; i < words.Count; i++)
+                                            for (int i = 0; i < words.Count; i++)
+                                            {
+                                                string word = words[i];
+                                                // Check if the word matches any word in the desired phrase
+                                                if (desiredPhrase.IndexOf(word) > -1)
                                                 {
-                                                    string word = words[i];
-                                                    // Check if the word matches any word in the desired phrase
-                                                    if (desiredPhrase.IndexOf(word) > -1)
+                                                    // Draw a bounding box around the recognized word
+                                                    Rectangle boundingBox = wordBoundingBoxes[i];
+                                                    g.DrawRectangle(pen, boundingBox);
+                                                }
+                                                else
+                                                {
+                                                    // Retry with "Il" read as "1"
+                                                    string wordWithMisrecognition = word.Replace("Il", "1");
+                                                    if (desiredPhrase.IndexOf(wordWithMisrecognition) > -1)
                                                     {
                                                         // Draw a bounding box around the recognized word
                                                         Rectangle boundingBox = wordBoundingBoxes[i];
                                                         g.DrawRectangle(pen, boundingBox);
                                                     }
-                                                    else
-                                                    {
-                                                        // Retry with "Il" read as "1"
-                                                        string wordWithMisrecognition = word.Replace("Il", "1");
-                                                        if (desiredPhrase.IndexOf(wordWithMisrecognition) > -1)
-                                                        {
-                                                            // Draw a bounding box around the recognized word
-                                                            Rectangle boundingBox = wordBoundingBoxes[i];
-                                                            g.DrawRectangle(pen, boundingBox);
-                                                        }
-                                                    }
                                                 }
-
-                                                // Show a success message
-                                                MessageBox.Show("Bounding boxes drawn for recognized words.");
                                             }
 
-                                            return resultImageFinal;
+                                            // Show a success message
+                                            MessageBox.Show("Bounding boxes drawn for recognized words.");
                                         }
+
+                                        return resultImage;
                                     }
                                     else
                                     {
